@@ -39,17 +39,17 @@ namespace Clock.hocr.Office
                     foreach (hLine line in nL)
                     {
                         XWPFParagraph word_paragraph2 = word.CreateParagraph();
-                        word_paragraph2.SetAlignment(ParagraphAlignment.LEFT);
+                        word_paragraph2.Alignment = ParagraphAlignment.LEFT;
                         line.CleanText();
 
                         string TextOCROutput = line.Text.Replace('\n', ' ');
 
-                        word_paragraph2.SetVerticalAlignment(TextAlignment.TOP);
+                        word_paragraph2.VerticalAlignment = TextAlignment.TOP;
                         XWPFRun word_run2 = word_paragraph2.CreateRun();
                         word_run2.SetText(line.Text+Environment.NewLine);
-                        word_run2.SetBold(false);
+                        word_run2.IsBold = false;
                         // A fixed-width font keeps columns of the scanned text roughly aligned.
-                        word_run2.SetFontFamily("Courier");
+                        word_run2.FontFamily = "Courier";
                     }
                  }
             }
@@ -60,7 +60,7 @@ namespace Clock.hocr.Office
            string str = PDF.Replace(".pdf", ".docx");
             System.IO.File.WriteAllBytes(str, mstream.ToArray());
             // Opens the saved file with the system's default handler.
-            System.Diagnostics.Process.Start(str);
+            System.Diagnostics.Process.Start(new ProcessStartInfo(str) { UseShellExecute = true });
         }
     }
 }
