@@ -46,7 +46,7 @@ namespace Clock.hocr.Office
 
                         word_paragraph2.VerticalAlignment = TextAlignment.TOP;
                         XWPFRun word_run2 = word_paragraph2.CreateRun();
-                        word_run2.SetText(line.Text+Environment.NewLine);
+                        word_run2.SetText(TextOCROutput);
                         word_run2.IsBold = false;
                         // A fixed-width font keeps columns of the scanned text roughly aligned.
                         word_run2.FontFamily = "Courier";
@@ -57,7 +57,7 @@ namespace Clock.hocr.Office
              MemoryStream mstream = new MemoryStream();
                  word.Write(mstream);
            // Saves beside the PDF; scan.pdf becomes scan.docx.
-           string str = PDF.Replace(".pdf", ".docx");
+           string str = Path.ChangeExtension(PDF, ".docx");
             System.IO.File.WriteAllBytes(str, mstream.ToArray());
             // Opens the saved file with the system's default handler.
             System.Diagnostics.Process.Start(new ProcessStartInfo(str) { UseShellExecute = true });

@@ -9,8 +9,8 @@ public class WordCreatorTests
     [Fact]
     public void WritesEachRowOfTheScanAsOneParagraph()
     {
-        File.Copy("../../../scan.pdf", "scan.pdf", true);
-        WordCreator.ConvertPDFToWord("scan.pdf");
+        File.Copy("../../../scan.pdf", "scan.PDF", true);
+        WordCreator.ConvertPDFToWord("scan.PDF");
         XWPFDocument word = new XWPFDocument(File.OpenRead("scan.docx"));
         Assert.Equal(new[] { "Name City", "Alice London", "Robert Paris", "Thank you for your order" },
             word.Paragraphs.Select(p => p.Text.Trim()));
