@@ -38,18 +38,18 @@ namespace Clock.hocr.Office
                     IList<hLine> nL= p.CombineSameRowLines();
                     foreach (hLine line in nL)
                     {
-                        XWPFParagraph word_paragraph2 = word.CreateParagraph();
-                        word_paragraph2.Alignment = ParagraphAlignment.LEFT;
+                        XWPFParagraph paragraph = word.CreateParagraph();
+                        paragraph.Alignment = ParagraphAlignment.LEFT;
                         line.CleanText();
 
                         string TextOCROutput = line.Text.Replace('\n', ' ');
 
-                        word_paragraph2.VerticalAlignment = TextAlignment.TOP;
-                        XWPFRun word_run2 = word_paragraph2.CreateRun();
-                        word_run2.SetText(TextOCROutput);
-                        word_run2.IsBold = false;
+                        paragraph.VerticalAlignment = TextAlignment.TOP;
+                        XWPFRun run = paragraph.CreateRun();
+                        run.SetText(TextOCROutput);
+                        run.IsBold = false;
                         // A fixed-width font keeps columns of the scanned text roughly aligned.
-                        word_run2.FontFamily = "Courier";
+                        run.FontFamily = "Courier";
                     }
                  }
             }
