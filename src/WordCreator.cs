@@ -22,10 +22,10 @@ namespace Clock.hocr.Office
             for (int i = 1; i <= r.PageCount; i++)
             {
                 // Renders page i to an image, whose path is passed to English text recognition.
-                string s = r.GetPageImage(i,true);
+                string image = r.GetPageImage(i,true);
               
                 string hocr = OcrController.CreateHOCR(OcrMode.Complete,
-                    "eng", s);
+                    "eng", image);
 
                 // A new hDocument for each page means Pages holds only this page's recognised
                 // output.
@@ -35,8 +35,8 @@ namespace Clock.hocr.Office
                 foreach (hPage p in doc.Pages)
                 {
                     // Lines on the same row are merged, so each row becomes one paragraph.
-                    IList<hLine> nL= p.CombineSameRowLines();
-                    foreach (hLine line in nL)
+                    IList<hLine> rows= p.CombineSameRowLines();
+                    foreach (hLine line in rows)
                     {
                         XWPFParagraph paragraph = word.CreateParagraph();
                         paragraph.Alignment = ParagraphAlignment.LEFT;
@@ -57,10 +57,10 @@ namespace Clock.hocr.Office
              MemoryStream mstream = new MemoryStream();
                  word.Write(mstream);
            // Saves beside the PDF; scan.pdf becomes scan.docx.
-           string str = Path.ChangeExtension(PDF, ".docx");
-            System.IO.File.WriteAllBytes(str, mstream.ToArray());
+           string docx = Path.ChangeExtension(PDF, ".docx");
+            System.IO.File.WriteAllBytes(docx, mstream.ToArray());
             // Opens the saved file with the system's default handler.
-            System.Diagnostics.Process.Start(new ProcessStartInfo(str) { UseShellExecute = true });
+            System.Diagnostics.Process.Start(new ProcessStartInfo(docx) { UseShellExecute = true });
         }
     }
 }
